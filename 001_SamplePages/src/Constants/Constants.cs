@@ -1,0 +1,16 @@
+using System;
+using System.Globalization;
+
+namespace Sample.Pages.Constants
+{
+    public class Constants
+    {     
+        /// <summary>
+        /// Set once per run from the local clock, e.g. "Falcon3:07:09", so runs in separate seconds
+        /// get distinct names.
+        /// </summary>
+        public static string NewTeamName = "Falcon" + DateTime.Now.ToString("h:mm:ss")
+        .ToString(CultureInfo.InvariantCulture);
+        public const string NewTeamNote = "OSDDDDDDDDD";
+    }
+}

@@ -1,0 +1,30 @@
+using Microsoft.VisualStudio.TestTools.UnitTesting;
+using Sample.Pages.Admin;
+using Sample.Pages.Constants;
+
+namespace Sample.Test.Admin
+{
+	/// <summary>
+	/// Runs after the inherited setup has logged in, so the test starts from an authenticated
+	/// session; asserts the new team name then appears in the team list.
+	/// </summary>
+	[TestClass]
+	public class TeamTest : InitializeTest
+	{
+		public TeamTest()
+		{
+		}
+
+		public TestContext TestContext { get; set; }
+
+		[TestMethod]
+		public void Can_Add_New_Team()
+		{
+			Pages.Admin.Team.GoTo();
+			Pages.Admin.Team.GoToAddNewTeamPage();
+
+			Pages.Admin.AddNewTeam.CreateTeam(Pages.Constants.Constants.NewTeamName, "OSDDDDDDDDD").Save();
+			Assert.IsTrue(Pages.Admin.Team.IsExistTeam(Pages.Constants.Constants.NewTeamName), "Fail To Add New Team!");
+		}
+	}
+}
