@@ -42,12 +42,12 @@ namespace Sample.Pages.Common
 
         private static void TurnOnWait()
         {
-            Instance.Manage().Timeouts().ImplicitlyWait(TimeSpan.FromSeconds(5));
+            Instance.Manage().Timeouts().ImplicitWait = TimeSpan.FromSeconds(5);
         }
 
         private static void TurnOffWait()
         {
-            Instance.Manage().Timeouts().ImplicitlyWait(TimeSpan.FromSeconds(0));
+            Instance.Manage().Timeouts().ImplicitWait = TimeSpan.FromSeconds(0);
         }
     }
 

@@ -1,0 +1,46 @@
+// Stand-in for the Selenium.WebDriver.Extensions package, which NuGet does not serve: only the
+// members that Sample.Pages calls. JQuerySelector runs the selector through the page's own jQuery.
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Linq;
+using OpenQA.Selenium;
+using OpenQA.Selenium.Internal;
+
+namespace Selenium.WebDriver.Extensions
+{
+    public class By : OpenQA.Selenium.By
+    {
+        public static JQuery.JQuerySelector JQuerySelector(string selector)
+        {
+            return new JQuery.JQuerySelector(selector);
+        }
+    }
+}
+
+namespace Selenium.WebDriver.Extensions.JQuery
+{
+    public class JQuerySelector : OpenQA.Selenium.By
+    {
+        private readonly string _selector;
+
+        public JQuerySelector(string selector)
+        {
+            _selector = selector;
+            Description = "By.JQuerySelector: " + selector;
+        }
+
+        public override IWebElement FindElement(ISearchContext context)
+        {
+            return FindElements(context).FirstOrDefault()
+                ?? throw new NoSuchElementException("No element matches the jQuery selector " + _selector);
+        }
+
+        public override ReadOnlyCollection<IWebElement> FindElements(ISearchContext context)
+        {
+            var root = context as IWebElement;
+            var executor = (IJavaScriptExecutor)(root is IWrapsDriver element ? element.WrappedDriver : context);
+            var found = executor.ExecuteScript("return jQuery.makeArray(jQuery(arguments[0], arguments[1]));", _selector, root);
+            return ((IEnumerable<object>)found).Cast<IWebElement>().ToList().AsReadOnly();
+        }
+    }
+}
