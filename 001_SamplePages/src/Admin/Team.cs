@@ -10,8 +10,7 @@ namespace Sample.Pages.Admin
     {
         public static void GoTo()
         {
-            // This address is fixed and does not use Driver.BaseAddress.
-            Driver.Instance.Navigate().GoToUrl("https://app.example/#/admin/teams");
+            Driver.Instance.Navigate().GoToUrl(Driver.BaseAddress + "#/admin/teams");
         }
 
         public static void GoToAddNewTeamPage()
