@@ -14,5 +14,13 @@ namespace Sample.Test
 		{
 			Assert.IsTrue(HomePage.IsAt,"Fail to Login!");
 		}
+
+		[TestMethod]
+		public void User_Can_Logout()
+		{
+			HomePage.Logout();
+			Assert.IsTrue(LoginPage.IsAt, "Fail to Logout!");
+			Assert.IsFalse(HomePage.IsAt, "Still on the home page!");
+		}
 	}
 }

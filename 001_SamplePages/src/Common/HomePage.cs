@@ -1,3 +1,4 @@
+using System.Linq;
 using OpenQA.Selenium;
 using By = Selenium.WebDriver.Extensions.By;
 
@@ -9,9 +10,9 @@ namespace Sample.Pages.Common
         {
             get
             {
-                // FindElement throws rather than returning null when the element is absent, so
-                // this property either returns true or throws.
-                var element = Driver.Instance.FindElement(By.Id("logout"));
+                // FindElements gives no element once the implicit wait is over, so off the home page
+                // this property returns false.
+                var element = Driver.Instance.FindElements(By.Id("logout")).FirstOrDefault();
                 if (element != null)
                     return true;
                 else return false;

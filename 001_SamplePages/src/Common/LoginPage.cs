@@ -1,3 +1,4 @@
+using System.Linq;
 using OpenQA.Selenium;
 using Sample.Pages.Constants;
 
@@ -9,8 +10,8 @@ namespace Sample.Pages.Common
         {
             get
             {
-                // Like the home page check, a missing form throws instead of giving false.
-                var element = Driver.Instance.FindElement(By.Id("isLoginForm"));
+                // Like the home page check, a missing form gives false.
+                var element = Driver.Instance.FindElements(By.Id("isLoginForm")).FirstOrDefault();
                 return element != null;
             }
         }

@@ -26,5 +26,11 @@ namespace Sample.Test.Admin
 			Pages.Admin.AddNewTeam.CreateTeam(Pages.Constants.Constants.NewTeamName, "OSDDDDDDDDD").Save();
 			Assert.IsTrue(Pages.Admin.Team.IsExistTeam(Pages.Constants.Constants.NewTeamName), "Fail To Add New Team!");
 		}
+
+		[TestMethod]
+		public void Unknown_Team_Does_Not_Exist()
+		{
+			Assert.IsFalse(Pages.Admin.Team.IsExistTeam("NeverAddedTeam"), "Found A Team That Was Never Added!");
+		}
 	}
 }
