@@ -1,8 +1,11 @@
 // Stand-in for the Selenium.WebDriver.Extensions package, which NuGet does not serve: only the
-// members that Sample.Pages calls. JQuerySelector runs the selector through the page's own jQuery.
+// members that Sample.Pages calls. JQuerySelector runs the selector through the page's own jQuery;
+// FindElement waits up to the implicit wait, as Selenium's own finds do.
+using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
+using System.Threading;
 using OpenQA.Selenium;
 using OpenQA.Selenium.Internal;
 
@@ -31,8 +34,11 @@ namespace Selenium.WebDriver.Extensions.JQuery
 
         public override IWebElement FindElement(ISearchContext context)
         {
-            return FindElements(context).FirstOrDefault()
-                ?? throw new NoSuchElementException("No element matches the jQuery selector " + _selector);
+            var driver = context as IWebDriver ?? ((IWrapsDriver)context).WrappedDriver;
+            var end = DateTime.Now + driver.Manage().Timeouts().ImplicitWait;
+            IWebElement found;
+            while ((found = FindElements(context).FirstOrDefault()) == null && DateTime.Now < end) Thread.Sleep(100);
+            return found ?? throw new NoSuchElementException("No element matches the jQuery selector " + _selector);
         }
 
         public override ReadOnlyCollection<IWebElement> FindElements(ISearchContext context)

@@ -26,7 +26,7 @@ namespace Sample.Pages.Common
 
         public static void Close()
         {
-            Instance.Close();
+            Instance.Quit();
         }
 
         /// <summary>
