@@ -34,8 +34,7 @@ namespace Selenium.WebDriver.Extensions.JQuery
 
         public override IWebElement FindElement(ISearchContext context)
         {
-            var driver = context as IWebDriver ?? ((IWrapsDriver)context).WrappedDriver;
-            var end = DateTime.Now + driver.Manage().Timeouts().ImplicitWait;
+            var end = DateTime.Now + DriverOf(context).Manage().Timeouts().ImplicitWait;
             IWebElement found;
             while ((found = FindElements(context).FirstOrDefault()) == null && DateTime.Now < end) Thread.Sleep(100);
             return found ?? throw new NoSuchElementException("No element matches the jQuery selector " + _selector);
@@ -43,10 +42,14 @@ namespace Selenium.WebDriver.Extensions.JQuery
 
         public override ReadOnlyCollection<IWebElement> FindElements(ISearchContext context)
         {
-            var root = context as IWebElement;
-            var executor = (IJavaScriptExecutor)(root is IWrapsDriver element ? element.WrappedDriver : context);
-            var found = executor.ExecuteScript("return jQuery.makeArray(jQuery(arguments[0], arguments[1]));", _selector, root);
+            var executor = (IJavaScriptExecutor)DriverOf(context);
+            var found = executor.ExecuteScript("return jQuery.makeArray(jQuery(arguments[0], arguments[1]));", _selector, context as IWebElement);
             return ((IEnumerable<object>)found).Cast<IWebElement>().ToList().AsReadOnly();
+        }
+
+        private static IWebDriver DriverOf(ISearchContext context)
+        {
+            return context is IWrapsDriver element ? element.WrappedDriver : (IWebDriver)context;
         }
     }
 }
