@@ -23,7 +23,7 @@ namespace Sample.Test.Admin
 			Pages.Admin.Team.GoTo();
 			Pages.Admin.Team.GoToAddNewTeamPage();
 
-			Pages.Admin.AddNewTeam.CreateTeam(Pages.Constants.Constants.NewTeamName, "OSDDDDDDDDD").Save();
+			Pages.Admin.AddNewTeam.CreateTeam(Pages.Constants.Constants.NewTeamName, Pages.Constants.Constants.NewTeamNote).Save();
 			Assert.IsTrue(Pages.Admin.Team.IsExistTeam(Pages.Constants.Constants.NewTeamName), "Fail To Add New Team!");
 		}
 
