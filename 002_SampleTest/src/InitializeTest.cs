@@ -22,7 +22,7 @@ namespace Sample.Test
 		[TestCleanup]
 		public void CleanUp()
 		{
-			Pages.Common.Driver.Close();
+			Driver.Close();
 		}
 	}
 }

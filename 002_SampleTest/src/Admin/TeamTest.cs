@@ -20,17 +20,17 @@ namespace Sample.Test.Admin
 		[TestMethod]
 		public void Can_Add_New_Team()
 		{
-			Pages.Admin.Team.GoTo();
-			Pages.Admin.Team.GoToAddNewTeamPage();
+			Team.GoTo();
+			Team.GoToAddNewTeamPage();
 
-			Pages.Admin.AddNewTeam.CreateTeam(Pages.Constants.Constants.NewTeamName, Pages.Constants.Constants.NewTeamNote).Save();
-			Assert.IsTrue(Pages.Admin.Team.IsExistTeam(Pages.Constants.Constants.NewTeamName), "Fail To Add New Team!");
+			AddNewTeam.CreateTeam(Constants.NewTeamName, Constants.NewTeamNote).Save();
+			Assert.IsTrue(Team.IsExistTeam(Constants.NewTeamName), "Fail To Add New Team!");
 		}
 
 		[TestMethod]
 		public void Unknown_Team_Does_Not_Exist()
 		{
-			Assert.IsFalse(Pages.Admin.Team.IsExistTeam("NeverAddedTeam"), "Found A Team That Was Never Added!");
+			Assert.IsFalse(Team.IsExistTeam("NeverAddedTeam"), "Found A Team That Was Never Added!");
 		}
 	}
 }
