@@ -1,5 +1,4 @@
 using System;
-using System.Globalization;
 
 namespace Sample.Pages.Constants
 {
@@ -9,8 +8,7 @@ namespace Sample.Pages.Constants
         /// Set once per run from the local clock, e.g. "Falcon3:07:09", so runs in separate seconds
         /// get distinct names.
         /// </summary>
-        public static string NewTeamName = "Falcon" + DateTime.Now.ToString("h:mm:ss")
-        .ToString(CultureInfo.InvariantCulture);
+        public static string NewTeamName = "Falcon" + DateTime.Now.ToString("h:mm:ss");
         public const string NewTeamNote = "OSDDDDDDDDD";
     }
 }
